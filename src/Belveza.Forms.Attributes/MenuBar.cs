@@ -1,0 +1,8 @@
+namespace Belveza.Forms.Attributes
+{
+    public enum MenuBarType
+    {
+        MainBar,
+        StatusBar
+    }    
+}
