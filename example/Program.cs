@@ -29,7 +29,8 @@ namespace Belveza.Forms.Attributes.Example
             }
 
             Console.WriteLine("Editors:");
-            foreach (DataEditorAttribute editor in DataEditorAttribute.GetAttributes(typeof(Order)))
+            DataEditorAttribute[] editors = DataEditorAttribute.GetAttributes(typeof(Order));
+            foreach (DataEditorAttribute editor in editors)
             {
                 Console.WriteLine("  " + editor.Property.Name + " in " + editor.Chapter);
             }
@@ -46,7 +47,7 @@ namespace Belveza.Forms.Attributes.Example
                 Console.WriteLine("  read back: " + button.Caption + " " + button.Type + " [" + string.Join(", ", button.SubItems) + "]");
             }
 
-            DataEditorAttribute fruitEditor = DataEditorAttribute.GetAttributes(typeof(Order))[2];
+            DataEditorAttribute fruitEditor = editors[2];
             EditorDataSource source = (EditorDataSource)Activator.CreateInstance(fruitEditor.DataSource, fruitEditor.DataSourceParameters, typeof(Order));
             Console.WriteLine("String list: " + string.Join(", ", source.GetDataObjects()));
 
