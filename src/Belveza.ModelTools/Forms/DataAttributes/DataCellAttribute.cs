@@ -42,9 +42,7 @@ namespace Belveza.Forms.Attributes
                 }
 
             }
-            DataCellAttribute[] rArr = rLst.OrderBy(i => i.Rank).ToArray();
-
-            return rArr;
+            return rLst.OrderBy(i => i.Rank).ToArray();
         }
 
 

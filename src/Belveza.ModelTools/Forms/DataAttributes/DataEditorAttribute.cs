@@ -65,9 +65,7 @@ namespace Belveza.Forms.Attributes
                     }
                 }
             }
-            DataEditorAttribute[] rArr = rLst.OrderBy(i => i.Rank).ToArray();
-
-            return rArr;
+            return rLst.OrderBy(i => i.Rank).ToArray();
         }
     }
 }

@@ -19,8 +19,7 @@ namespace Belveza.Forms.Attributes
 
         public static DataFormAttribute GetAttribute(Type t)
         {
-            DataFormAttribute rAttr = t.GetCustomAttribute<DataFormAttribute>();
-            return rAttr;
+            return t.GetCustomAttribute<DataFormAttribute>();
         }
 
         public static string[] GetChapterNames(Type t)
@@ -45,8 +44,7 @@ namespace Belveza.Forms.Attributes
 
             if (!rVal.Contains("*")) rVal.Insert(0, "*");
 
-            string[] rvalArr = rVal.ToArray();
-            return rvalArr;
+            return rVal.ToArray();
         }
 
         public override string ToString()
