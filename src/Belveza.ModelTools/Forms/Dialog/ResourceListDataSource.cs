@@ -21,7 +21,7 @@ namespace Belveza.Forms.Attributes
             string[] resNames = assembly.GetManifestResourceNames();
             if (m_parameters != null && m_parameters.Length > 0)
             {
-                string resName = Convert.ToString(m_parameters[0]);
+                string pattern = Convert.ToString(m_parameters[0]);
                 bool tryRegEx = true;
                 if (m_parameters.Length > 1)
                 {
@@ -31,10 +31,10 @@ namespace Belveza.Forms.Attributes
                 {
                     try
                     {
-                        Regex r = new Regex(resName);
-                        foreach (string resName0 in resNames)
+                        Regex r = new Regex(pattern);
+                        foreach (string resName in resNames)
                         {
-                            var m = r.Match(resName0);
+                            var m = r.Match(resName);
                             if (m.Success)
                             {
                                 var dispName = m.Groups["Name"].Value;
@@ -44,7 +44,7 @@ namespace Belveza.Forms.Attributes
                                 }
                                 else
                                 {
-                                    rLst.Add(resName0);
+                                    rLst.Add(resName);
                                 }
                             }
                         }
@@ -56,7 +56,7 @@ namespace Belveza.Forms.Attributes
                 }
                 if (!tryRegEx)
                 {
-                    rLst.AddRange(resNames.Where(i => i.Contains(resName)));
+                    rLst.AddRange(resNames.Where(i => i.Contains(pattern)));
                 }
             }
             return rLst;
